@@ -1,0 +1,234 @@
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+using System;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using DocumentFormat.OpenXml;
+using System.Linq;
+
+namespace ExcelConverterRunner
+{
+
+	public class VWordValidator : VDataValidator
+	{
+		WordprocessingDocument _plik;
+
+		Dictionary<String, String> columnNamePatterns;
+		
+
+		public VWordValidator(WordprocessingDocument document)
+		{
+			_plik = document;
+			AddColumnNamePatterns();
+		}
+
+		private void AddColumnNamePatterns()
+		{
+			columnNamePatterns = new Dictionary<String, String>();
+			columnNamePatterns.Add("Lp", @"^(L.*p.*)$");
+			columnNamePatterns.Add("Dział", @"^(Dzia[łl].*)$");
+			columnNamePatterns.Add("Temat", @"^(Temat.*)$");
+			columnNamePatterns.Add("Liczba_godzin", @"^(Liczba\sgodzin.*)$");
+			// Only trailing whitespace is allowed here, unlike the open-ended patterns.
+			columnNamePatterns.Add("Klasa", @"^(Klasa[\s]*)$");
+			columnNamePatterns.Add("Semestr", @"^(Semestr[\s]*)$");
+			columnNamePatterns.Add("Okres_klasyfikacyjny", @"^(Okres.*)$");
+			columnNamePatterns.Add("Tresc_nauczania", @"^(Tre[sś][cć].*)$");
+		}
+
+		
+
+		public override LinkedList<Tematy> GetAllRows()
+		{
+			LinkedList<Tematy> rtn = new LinkedList<Tematy>();
+			// Each entry matches one header cell that fit a pattern. Headers that fit none add no
+			// entry, so entry i is always paired with cell i.
+			List<string> _requiredColumns = GenetareColumnAddresses();
+			//Table
+			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).First();
+			//Row
+			var rows = table.ChildElements.OfType<TableRow>().Skip(1);
+			foreach (var row in rows)
+			{//Rows
+				Tematy tmp = new Tematy();
+				var cells = row.ChildElements.OfType<TableCell>();
+				for (int i = 0; i < _requiredColumns.Count; i++)
+				{//Cells
+					// A row with fewer cells than recognised headers throws here, because First()
+					// fails on an empty sequence.
+					var cell = cells.Skip(i).First();
+					AddTopicAttribute(_requiredColumns[i], cell.InnerText, ref tmp);
+				}
+				rtn.AddLast(tmp);
+			}
+			return rtn;
+		}
+
+		protected override void AddTopicAttribute(string column, string value, ref Tematy topic)
+		{
+			switch (column)
+			{
+				case "Lp":
+					// A range such as "3-5" gives Nr = 3 and Godziny = 5 - 3 + 1 = 3. int.Parse
+					// throws if a bound exceeds the int range.
+					var js = Regex.Match(value, @"[0-9]+-[0-9]+");
+					if (js.Success)
+					{
+						string[] split = Regex.Split(js.Value, "-");
+						if (split.Length != 2)
+							break;
+						topic.Godziny = int.Parse(split[1]) - int.Parse(split[0])+1;
+						topic.Nr = int.Parse(split[0]);
+						break;
+					}
+					// A single number such as "7" gives Nr = 7 and one hour. If no digits are
+					// found, the topic is left unchanged.
+					js = Regex.Match(value, @"[0-9]+");
+					if (js.Success)
+					{
+						int rowNr;
+						topic.Nr = int.TryParse(js.Value, out rowNr) ? rowNr : 0;
+						topic.Godziny = 1;
+						break;
+					}
+					break;
+
+				case "Dział":
+					topic.Kategoria = value;
+					break;
+
+				case "Temat":
+					topic.Zagadnienie = value;
+					break;
+
+				// This overwrites the hours set from the "Lp" column when this header comes after
+				// it.
+				case "Liczba_godzin":
+					js = Regex.Match(value, @"[0-9]+");
+					int leni;
+					topic.Godziny = js.Success ? (int.TryParse(js.Value, out leni) ? leni : 0) : 0;
+					break;
+
+				case "Klasa":
+					js = Regex.Match(value, @"[0-9]+");
+					int klasa;
+					topic.Klasa = js.Success ? (int.TryParse(js.Value, out klasa) ? klasa : 0) : 0;
+					break;
+
+				case "Semestr":
+					js = Regex.Match(value, @"[0-9]+");
+					int sem;
+					topic.Semestr = js.Success ? (int.TryParse(js.Value, out sem) ? sem : 0) : 0;
+					break;
+
+				// This writes into Semestr too, so the later of "Semestr" and "Okres" wins.
+				case "Okres_klasyfikacyjny":
+					js = Regex.Match(value, @"[0-9]+");
+					int span;
+					topic.Semestr = js.Success ? (int.TryParse(js.Value, out span) ? span : 0) : 0;
+					break;
+
+				case "Tresc_nauczania":
+					topic.Tresc = value;
+					break;
+
+				default: break;
+			}
+		}
+
+		private List<String> GenetareColumnAddresses()
+		{
+			List<String> rtn = new List<String>();
+			//Table
+			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).First();
+			//Header row
+			var headerRow = table.ChildElements.First<TableRow>();
+			foreach (var headerCell in headerRow.ChildElements.OfType<TableCell>())
+			{
+				var headerText = headerCell.InnerText;
+				foreach (var kvp in columnNamePatterns)
+				{
+					// Patterns are tried in dictionary order. The first one that matches claims
+					// the header.
+					if (Regex.IsMatch(headerText, kvp.Value))
+					{
+						rtn.Add(kvp.Key);
+						break;
+					}
+				}
+			}
+			return rtn;
+		}
+
+		public override Informacje GetBookInfo()
+		{
+			Informacje rtn = new Informacje();
+			// Book details come from the first table in the body. Topics come from the second.
+			Table table = _plik.MainDocumentPart.Document.Body.ChildElements.First<Table>();
+			foreach(var row in table.ChildElements.OfType<TableRow>())
+			{
+				// ChildElements counts every child of the row, not only cells, so indexes 1 and 2
+				// are positions among all children. A row with fewer than three children throws.
+				AddInfoAttribute(row.ChildElements[1].InnerText, row.ChildElements[2].InnerText, ref rtn);
+			}
+			return rtn;
+		}
+
+		protected override void AddInfoAttribute(string name, string value, ref Informacje info)
+		{
+			// Names must match exactly, including diacritics and spacing. Unknown names are
+			// ignored.
+			switch (name)
+			{
+				case "Nazwa zajęć edukacyjnych":
+					info.Zajecia = value;
+					break;
+
+				case "Numer dopuszczenia programu nauczania lub numer dopuszczenia podręcznika (jeżeli program nie ma numeru)":
+				case "Numer dopuszczenia programu nauczania":
+
+					info.NumerProgramu = value;
+					break;
+
+				case "Nazwa programu nauczania":
+					info.NazwaProgramu = value;
+					break;
+
+				case "Nazwa rozkładu materiału":
+					info.NazwaRozkladu = value;
+					break;
+
+				case "Autor programu nauczania":
+					info.Autorzy = value;
+					break;
+
+				case "Wydawca":
+					info.Wydawca = value;
+					break;
+
+				case "Rodzaj szkoły":
+					info.RodzajSzkoly = value;
+					break;
+
+
+				default:
+					break;
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// This is a value type, so AddTopicAttribute takes it by ref to keep its changes.
+	/// </summary>
+	public struct Tematy
+	{
+		public int Klasa { get; set; }
+		public int Semestr { get; set; }
+		public int Nr { get; set; }
+		public string Zagadnienie { get; set; }
+		public string Kategoria { get; set; }
+		public string Tresc { get; set; }
+		public int Godziny { get; set; }
+	}
+}

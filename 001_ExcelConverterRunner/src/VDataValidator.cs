@@ -129,7 +129,7 @@ namespace ExcelConverterRunner
                     if(k == 33)
                         throw new FileNotFoundException("Nie można otworzyć pliku, zamiana na nowy format nie powiodła się");
                 }
-                process.Kill();
+                if (!process.HasExited) process.Kill();
             }
             else
             {

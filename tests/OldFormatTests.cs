@@ -47,6 +47,23 @@ namespace ConverterTests
             Assert.Equal("Nowa Era", validator.GetBookInfo().Wydawca);
         }
 
+        [Fact]
+        public void OutdatedConvertedCopyIsConvertedAgainAndReadOnlyWhenWhole()
+        {
+            var folder = PlanFiles.NewFolder();
+            var converted = Path.Combine(folder, "Converted", "plan.docx");
+            File.WriteAllText(Path.Combine(folder, "plan.doc"), "stary format");
+            Directory.CreateDirectory(Path.Combine(folder, "Converted"));
+            PlanFiles.Word(converted, new[] { new[] { "1", "Wydawca", "Stara Era" } }, new[] { new[] { "Temat" } });
+            File.SetLastWriteTimeUtc(converted, File.GetLastWriteTimeUtc(Path.Combine(folder, "plan.doc")).AddHours(-1));
+            PlanFiles.Word(Path.Combine(folder, "gotowy.docx"), new[] { new[] { "1", "Wydawca", "Nowa Era" } }, new[] { new[] { "Temat" } });
+
+            var validator = OpenWithConverter(Path.Combine(folder, "plan.doc"), "cd '" + folder + "' && head -c 100 gotowy.docx > Converted/plan.docx"
+                + " && sleep 1 && cat gotowy.docx > Converted/plan.docx");
+
+            Assert.Equal("Nowa Era", validator.GetBookInfo().Wydawca);
+        }
+
         /// <summary>
         /// Opens the file from a working directory whose tools/ofc.exe runs the given shell line,
         /// or that has no converter when the line is null.

@@ -57,5 +57,17 @@ namespace ConverterTests
             Assert.Equal(new[] { 3, 7, 0 }, topics.Select(t => t.Nr));
             Assert.Equal(new[] { 3, 1, 0 }, topics.Select(t => t.Godziny));
         }
+
+        [Fact]
+        public void ColumnWithAnUnknownHeaderShiftsNoValues()
+        {
+            var topic = VDataValidator.OpenFile(Plan(new[] { new[] { "1", "Wydawca", "ZamKor" } },
+                    new[] { "Lp", "Uwagi", "Temat", "Liczba godzin" },
+                    new[] { "1", "ważne", "Optyka", "2" }))
+                .GetAllRows().Single();
+
+            Assert.Equal("Optyka", topic.Zagadnienie);
+            Assert.Equal(2, topic.Godziny);
+        }
     }
 }

@@ -385,7 +385,8 @@ namespace ExcelConverterRunner
                     else
                     {
                         // Merges author lists without duplicates: a new name is appended only when
-                        // it neither contains nor is contained in an existing one. Names are not
+                        // it neither contains nor is contained in an existing one, and is not
+                        // appended already; an empty name is contained in any. Names are not
                         // trimmed, so " Kowalski" and "Kowalski" are compared as written.
                         String[] temp = info.Autorzy.Split(',');
                         String[] temp2 = value.Split(',');
@@ -395,9 +396,8 @@ namespace ExcelConverterRunner
                             bool contains = false;
                             foreach (var s1 in temp)
                             {
-                                if (s1.Contains(s) || s.Contains(s1))
-                                    if(!autorzy.Contains(s))
-                                        contains = true;
+                                if (s1.Contains(s) || s.Contains(s1) || autorzy.Contains(s))
+                                    contains = true;
                             }
                             if (!contains)
                                 autorzy += ", " + s;

@@ -29,13 +29,11 @@ namespace ExcelConverterRunner
         public static VDataValidator OpenFile(string path)
         {
             fileInfo = new FileInfo(path);
-            // Extension comparison is case-sensitive, so ".XLSX" falls through to the not-found
-            // exception.
-            if (fileInfo.Extension == ".xlsx" || fileInfo.Extension == ".xls") 
+            if (fileInfo.Extension.ToLowerInvariant() == ".xlsx" || fileInfo.Extension.ToLowerInvariant() == ".xls") 
             {
                return GetExcelFile(fileInfo);
             }
-            if (fileInfo.Extension == ".docx" || fileInfo.Extension == ".doc")
+            if (fileInfo.Extension.ToLowerInvariant() == ".docx" || fileInfo.Extension.ToLowerInvariant() == ".doc")
             {
                 return GetWordFile(fileInfo);
             }
@@ -45,7 +43,7 @@ namespace ExcelConverterRunner
 
         private static VDataExcelValidator GetExcelFile(FileInfo fileInfo)
         {
-            if (fileInfo.Extension == ".xls")
+            if (fileInfo.Extension.ToLowerInvariant() == ".xls")
             {
                 fileInfo = GenerateNewFormatFiles(fileInfo);
             }
@@ -56,11 +54,12 @@ namespace ExcelConverterRunner
         
         private static VWordValidator GetWordFile(FileInfo fileInfo)
         {
-            if (fileInfo.Extension == ".doc")
+            if (fileInfo.Extension.ToLowerInvariant() == ".doc")
             {
                 fileInfo = GenerateNewFormatFiles(fileInfo);
             }
-            return new VWordValidator(WordprocessingDocument.Open(fileInfo.FullName, false));
+            // Read from memory, so the program holds no handle on the file.
+            return new VWordValidator(WordprocessingDocument.Open(new MemoryStream(File.ReadAllBytes(fileInfo.FullName)), false));
         }
 
         
@@ -96,12 +95,11 @@ namespace ExcelConverterRunner
 
         private static FileInfo GenerateNewFormatFiles(FileInfo fileInfo)
         {
-            // A previously converted copy is reused without checking whether it is older than the
-            // source.
+            // A previously converted copy is reused unless it is older than the source.
             FileInfo check = new FileInfo(fileInfo.DirectoryName + "\\Converted\\" + fileInfo.Name + "x");
-            if (!check.Exists)
+            if (!check.Exists || check.LastWriteTimeUtc < fileInfo.LastWriteTimeUtc)
             {
-                
+                if (check.Exists) check.Delete();
                 GenerateConverterIniFile(fileInfo);
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 try
@@ -120,16 +118,22 @@ namespace ExcelConverterRunner
                 fileInfo = new FileInfo(fileInfo.DirectoryName + "\\Converted\\" + fileInfo.Name + "x");
                 int k = 0;
                 // Polls every 300 ms; after 33 polls (about 10 seconds) conversion is treated as
-                // failed. The process is only killed on success, so a timeout leaves it running.
+                // failed and the tool is stopped. Once the file appears, the tool is waited for, so
+                // that it finishes writing the file.
                 while (!fileInfo.Exists)
                 {
                     k++;
                     System.Threading.Thread.Sleep(300);
                     fileInfo = new FileInfo(fileInfo.FullName);
                     if(k == 33)
+                    {
+                        if (!process.HasExited) process.Kill();
+                        process.Dispose();
                         throw new FileNotFoundException("Nie można otworzyć pliku, zamiana na nowy format nie powiodła się");
+                    }
                 }
-                if (!process.HasExited) process.Kill();
+                process.WaitForExit();
+                process.Dispose();
             }
             else
             {

@@ -41,8 +41,8 @@ namespace ExcelConverterRunner
 		public override LinkedList<Tematy> GetAllRows()
 		{
 			LinkedList<Tematy> rtn = new LinkedList<Tematy>();
-			// Each entry matches one header cell that fit a pattern. Headers that fit none add no
-			// entry, so entry i is always paired with cell i.
+			// Each entry matches one header cell. Headers that fit no pattern add an empty entry,
+			// so entry i is always paired with cell i.
 			List<string> _requiredColumns = GenetareColumnAddresses();
 			//Table
 			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).First();
@@ -54,7 +54,7 @@ namespace ExcelConverterRunner
 				var cells = row.ChildElements.OfType<TableCell>();
 				for (int i = 0; i < _requiredColumns.Count; i++)
 				{//Cells
-					// A row with fewer cells than recognised headers throws here, because First()
+					// A row with fewer cells than headers throws here, because First()
 					// fails on an empty sequence.
 					var cell = cells.Skip(i).First();
 					AddTopicAttribute(_requiredColumns[i], cell.InnerText, ref tmp);
@@ -146,13 +146,14 @@ namespace ExcelConverterRunner
 			foreach (var headerCell in headerRow.ChildElements.OfType<TableCell>())
 			{
 				var headerText = headerCell.InnerText;
+				rtn.Add("");
 				foreach (var kvp in columnNamePatterns)
 				{
 					// Patterns are tried in dictionary order. The first one that matches claims
 					// the header.
 					if (Regex.IsMatch(headerText, kvp.Value))
 					{
-						rtn.Add(kvp.Key);
+						rtn[rtn.Count - 1] = kvp.Key;
 						break;
 					}
 				}
@@ -167,9 +168,10 @@ namespace ExcelConverterRunner
 			Table table = _plik.MainDocumentPart.Document.Body.ChildElements.First<Table>();
 			foreach(var row in table.ChildElements.OfType<TableRow>())
 			{
-				// ChildElements counts every child of the row, not only cells, so indexes 1 and 2
-				// are positions among all children. A row with fewer than three children throws.
-				AddInfoAttribute(row.ChildElements[1].InnerText, row.ChildElements[2].InnerText, ref rtn);
+				// The name and the value are the last two cells, after an optional number cell. A
+				// row with fewer than two cells throws.
+				var cells = row.ChildElements.OfType<TableCell>().ToList();
+				AddInfoAttribute(cells[cells.Count - 2].InnerText, cells[cells.Count - 1].InnerText, ref rtn);
 			}
 			return rtn;
 		}

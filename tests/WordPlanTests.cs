@@ -1,5 +1,8 @@
 using System.IO;
 using System.Linq;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
 using ExcelConverterRunner;
 using Xunit;
 
@@ -68,6 +71,16 @@ namespace ConverterTests
 
             Assert.Equal("Optyka", topic.Zagadnienie);
             Assert.Equal(2, topic.Godziny);
+        }
+
+        [Fact]
+        public void DocumentWithoutTablesIsReported()
+        {
+            var path = Path.Combine(PlanFiles.NewFolder(), "plan.docx");
+            using (var document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+                document.AddMainDocumentPart().Document = new Document(new Body(new Paragraph(new Run(new Text("Rozkład")))));
+
+            Assert.Throws<SytarixValidationFailException>(() => VDataValidator.OpenFile(path).GetAllRows());
         }
     }
 }

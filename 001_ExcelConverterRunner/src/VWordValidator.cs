@@ -140,7 +140,8 @@ namespace ExcelConverterRunner
 		{
 			List<String> rtn = new List<String>();
 			//Table
-			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).First();
+			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).FirstOrDefault();
+			if (table == null) throw new SytarixValidationFailException();
 			//Header row
 			var headerRow = table.ChildElements.First<TableRow>();
 			foreach (var headerCell in headerRow.ChildElements.OfType<TableCell>())

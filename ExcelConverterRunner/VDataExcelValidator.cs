@@ -86,7 +86,7 @@ namespace ExcelConverterRunner
             // The character class matches "T" or "t" followed by any of e, m, a, t anywhere in the
             // name, so the first sheet whose name contains such a pair wins.
             ExcelWorksheet Worksheet = GetWorksheet(@"(T|t)[emat]");
-            _columnsAddress = GenetareColumnAddresses(Worksheet);
+            _columnsAddress = GenerateColumnAddresses(Worksheet);
             int pos = 2;
 
             // Rows are read from row 2 until the first row whose first four cells are all empty; a
@@ -208,7 +208,7 @@ namespace ExcelConverterRunner
     /// Each pattern takes the first matching header column. Two patterns matching the same column
     /// make Add throw on the duplicate key.
     /// </summary>
-    private Dictionary<int, String> GenetareColumnAddresses(ExcelWorksheet topics) {
+    private Dictionary<int, String> GenerateColumnAddresses(ExcelWorksheet topics) {
         Dictionary<int, String> colAddresses = new Dictionary<int, string>();
         foreach (KeyValuePair<string, string> col in columnNamePatterns)
         {

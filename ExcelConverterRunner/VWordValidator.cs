@@ -43,7 +43,7 @@ namespace ExcelConverterRunner
 			LinkedList<Tematy> rtn = new LinkedList<Tematy>();
 			// Each entry matches one header cell. Headers that fit no pattern add an empty entry,
 			// so entry i is always paired with cell i.
-			List<string> _requiredColumns = GenetareColumnAddresses();
+			List<string> _requiredColumns = GenerateColumnAddresses();
 			//Table
 			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).First();
 			//Row
@@ -136,7 +136,7 @@ namespace ExcelConverterRunner
 			}
 		}
 
-		private List<String> GenetareColumnAddresses()
+		private List<String> GenerateColumnAddresses()
 		{
 			List<String> rtn = new List<String>();
 			//Table

@@ -90,7 +90,7 @@ namespace ConvertWordToXml
             // The suggested name comes from the source path, so a blank box shows no dialog.
             if (filename.Trim() != string.Empty)
             {
-                var saveFileDialog1 = new SaveFileDialog
+                var saveFileDialog = new SaveFileDialog
                                           {
                                               Filter = "Pliki rozkładu programu|*.rozkład|Pliki XML|*.xml|Wszystkie Pliki|*.*",
                                               FilterIndex = 1,
@@ -100,16 +100,16 @@ namespace ConvertWordToXml
                 // GetDirectoryName returns an empty string for a bare file name.
                 if (initDir.Trim() != "")
                 {
-                    saveFileDialog1.InitialDirectory = initDir;
+                    saveFileDialog.InitialDirectory = initDir;
                 }
                 // For example, "plan.xlsx" becomes "plan.rozkład".
-                saveFileDialog1.FileName = Path.ChangeExtension(filename, "rozkład");
-                var result = saveFileDialog1.ShowDialog();
+                saveFileDialog.FileName = Path.ChangeExtension(filename, "rozkład");
+                var result = saveFileDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
                     // This saves the document from the last conversion, even if the text box has
                     // changed since.
-                    _xmlHelper.Document.Save(saveFileDialog1.FileName);
+                    _xmlHelper.Document.Save(saveFileDialog.FileName);
                     MessageBox.Show("Zapis danych do pliku XML został zakończony!", "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

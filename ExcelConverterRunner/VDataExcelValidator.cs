@@ -85,19 +85,19 @@ namespace ExcelConverterRunner
             LinkedList<Tematy> tematy = new LinkedList<Tematy>();
             // The character class matches "T" or "t" followed by any of e, m, a, t anywhere in the
             // name, so the first sheet whose name contains such a pair wins.
-            ExcelWorksheet Worksheet = GetWorksheet(@"(T|t)[emat]");
-            _columnsAddress = GenerateColumnAddresses(Worksheet);
+            ExcelWorksheet worksheet = GetWorksheet(@"(T|t)[emat]");
+            _columnsAddress = GenerateColumnAddresses(worksheet);
             int pos = 2;
 
             // Rows are read from row 2 until the first row whose first four cells are all empty; a
             // blank row in the middle ends the list.
-            while (Worksheet.Cells[pos, 1].Value != null || Worksheet.Cells[pos, 2].Value != null 
-                || Worksheet.Cells[pos, 3].Value != null || Worksheet.Cells[pos, 4].Value != null)
+            while (worksheet.Cells[pos, 1].Value != null || worksheet.Cells[pos, 2].Value != null 
+                || worksheet.Cells[pos, 3].Value != null || worksheet.Cells[pos, 4].Value != null)
             {
                 Tematy topic = new Tematy();
                 foreach (KeyValuePair<int, string> addr in _columnsAddress)
                 {
-                    AddTopicAttribute(addr.Value, Worksheet.Cells[pos, addr.Key].Text, ref topic);
+                    AddTopicAttribute(addr.Value, worksheet.Cells[pos, addr.Key].Text, ref topic);
                 }
                 // Liczba_godzin stores -1 as "unknown", and Abs turns that into 1. Columns are
                 // visited in dictionary order, so whether Nr_porzadkowy_lekcji sees
@@ -125,8 +125,8 @@ namespace ExcelConverterRunner
                     break;
                 case "Nr_tematu":
                     match = Regex.Match(value, "[0-9]+");
-                    int nummber;
-                    topic.Nr = match.Success? int.TryParse(match.Value, out nummber)? nummber:0:0;
+                    int number;
+                    topic.Nr = match.Success? int.TryParse(match.Value, out number)? number:0:0;
                     break;
                 case "Temat":
                     topic.Zagadnienie = value ?? "";
@@ -152,19 +152,19 @@ namespace ExcelConverterRunner
                 case "Nr_porzadkowy_lekcji":
                     if (topic.Godziny > 0)
                         return;
-                    var match2 = Regex.Match(value, @"[0-9]+[\s]*-[\s]*[0-9]+");
-                    if (match2.Success)
+                    match = Regex.Match(value, @"[0-9]+[\s]*-[\s]*[0-9]+");
+                    if (match.Success)
                     {
-                        string[] strArr = Regex.Split(match2.Value, "-");
+                        string[] strArr = Regex.Split(match.Value, "-");
                         if (strArr.Length != 2)
                             return;
                         topic.Godziny = int.Parse(strArr[1]) - int.Parse(strArr[0]) + 1;
                     }
                     else
                     {
-                        match2 = Regex.Match(value, "[0-9]+");
+                        match = Regex.Match(value, "[0-9]+");
                         int hours;
-                        topic.Godziny = match2.Success ? int.TryParse(match2.Value, out hours)? 1:0 : 0;
+                        topic.Godziny = match.Success ? int.TryParse(match.Value, out hours)? 1:0 : 0;
                     }
                     break;
 
@@ -189,11 +189,11 @@ namespace ExcelConverterRunner
                     break;
                 case "Semestr":
                     // Same rule as Poziom: Arabic digits first, then a Roman numeral, otherwise 0.
-                    var match3 = Regex.Match(value, "[0-9]+");
-                    if (match3.Success)
+                    match = Regex.Match(value, "[0-9]+");
+                    if (match.Success)
                     {
                         int nr;
-                        topic.Semestr = int.TryParse(match3.Value,out nr)? nr:0;
+                        topic.Semestr = int.TryParse(match.Value,out nr)? nr:0;
                     }
                     else
                         topic.Semestr = TryChangeToArabianNumber(value);
@@ -259,7 +259,7 @@ namespace ExcelConverterRunner
         {
             Informacje informacje = new Informacje();
             ExcelRange range = info.Cells[1, 1, 20, 6];
-            string infoo="";
+            string valueAddress="";
             string parsedInfo="";
             foreach (KeyValuePair<string, string> entry in cellNamePatterns)
             {
@@ -271,8 +271,8 @@ namespace ExcelConverterRunner
                         // Uses only the first character of the address as the column letter, e.g.
                         // "B12" gives "C12". This holds only for single-letter columns, which the
                         // A–F range guarantees.
-                        infoo = NextLetter(cell.Address[0].ToString()) + cell.Address.ToString().Substring(1);
-                        parsedInfo = info.Cells[infoo].Value != null ? info.Cells[infoo].Value.ToString() : "";
+                        valueAddress = NextLetter(cell.Address[0].ToString()) + cell.Address.ToString().Substring(1);
+                        parsedInfo = info.Cells[valueAddress].Value != null ? info.Cells[valueAddress].Value.ToString() : "";
 
                         AddInfoAttribute(entry.Key, parsedInfo, ref informacje);
                     }
@@ -388,13 +388,13 @@ namespace ExcelConverterRunner
                         // it neither contains nor is contained in an existing one, and is not
                         // appended already; an empty name is contained in any. Names are not
                         // trimmed, so " Kowalski" and "Kowalski" are compared as written.
-                        String[] temp = info.Autorzy.Split(',');
-                        String[] temp2 = value.Split(',');
+                        String[] existingAuthors = info.Autorzy.Split(',');
+                        String[] newAuthors = value.Split(',');
                         String autorzy = "";
-                        foreach (var s in temp2)
+                        foreach (var s in newAuthors)
                         {
                             bool contains = false;
-                            foreach (var s1 in temp)
+                            foreach (var s1 in existingAuthors)
                             {
                                 if (s1.Contains(s) || s.Contains(s1) || autorzy.Contains(s))
                                     contains = true;

@@ -75,14 +75,14 @@ namespace ExcelConverterRunner
             sb.Append("[Run]\nLogDestinationPath=C:\\OMPM\\OFCLogs\n[FoldersToConvert]\n");
             sb.Append("fldr=" + fileInfo.DirectoryName + "\n");
             sb.Append("ConvertSubfolders=1\n[ConversionInfo]\nSourcePathTemplate=");
-            string[] bbbb = fileInfo.DirectoryName.Split('\\');
+            string[] pathSegments = fileInfo.DirectoryName.Split('\\');
 
-            for (int i = 0; i < bbbb.Length; i++)
+            for (int i = 0; i < pathSegments.Length; i++)
             {
                 sb.Append("*\\");
             }
             sb.Append("\nDestinationPathTemplate=");
-            for (int i = 0; i < bbbb.Length; i++)
+            for (int i = 0; i < pathSegments.Length; i++)
             {
                 sb.Append("*" + (i + 1) + "\\");
             }

@@ -43,23 +43,23 @@ namespace ExcelConverterRunner
 			LinkedList<Tematy> rtn = new LinkedList<Tematy>();
 			// Each entry matches one header cell. Headers that fit no pattern add an empty entry,
 			// so entry i is always paired with cell i.
-			List<string> _requiredColumns = GenerateColumnAddresses();
+			List<string> requiredColumns = GenerateColumnAddresses();
 			//Table
 			var table = _plik.MainDocumentPart.Document.Body.ChildElements.OfType<Table>().Skip(1).First();
 			//Row
 			var rows = table.ChildElements.OfType<TableRow>().Skip(1);
 			foreach (var row in rows)
 			{//Rows
-				Tematy tmp = new Tematy();
+				Tematy topic = new Tematy();
 				var cells = row.ChildElements.OfType<TableCell>();
-				for (int i = 0; i < _requiredColumns.Count; i++)
+				for (int i = 0; i < requiredColumns.Count; i++)
 				{//Cells
 					// A row with fewer cells than headers throws here, because First()
 					// fails on an empty sequence.
 					var cell = cells.Skip(i).First();
-					AddTopicAttribute(_requiredColumns[i], cell.InnerText, ref tmp);
+					AddTopicAttribute(requiredColumns[i], cell.InnerText, ref topic);
 				}
-				rtn.AddLast(tmp);
+				rtn.AddLast(topic);
 			}
 			return rtn;
 		}
@@ -71,10 +71,10 @@ namespace ExcelConverterRunner
 				case "Lp":
 					// A range such as "3-5" gives Nr = 3 and Godziny = 5 - 3 + 1 = 3. int.Parse
 					// throws if a bound exceeds the int range.
-					var js = Regex.Match(value, @"[0-9]+-[0-9]+");
-					if (js.Success)
+					var match = Regex.Match(value, @"[0-9]+-[0-9]+");
+					if (match.Success)
 					{
-						string[] split = Regex.Split(js.Value, "-");
+						string[] split = Regex.Split(match.Value, "-");
 						if (split.Length != 2)
 							break;
 						topic.Godziny = int.Parse(split[1]) - int.Parse(split[0])+1;
@@ -83,11 +83,11 @@ namespace ExcelConverterRunner
 					}
 					// A single number such as "7" gives Nr = 7 and one hour. If no digits are
 					// found, the topic is left unchanged.
-					js = Regex.Match(value, @"[0-9]+");
-					if (js.Success)
+					match = Regex.Match(value, @"[0-9]+");
+					if (match.Success)
 					{
 						int rowNr;
-						topic.Nr = int.TryParse(js.Value, out rowNr) ? rowNr : 0;
+						topic.Nr = int.TryParse(match.Value, out rowNr) ? rowNr : 0;
 						topic.Godziny = 1;
 						break;
 					}
@@ -104,28 +104,28 @@ namespace ExcelConverterRunner
 				// This overwrites the hours set from the "Lp" column when this header comes after
 				// it.
 				case "Liczba_godzin":
-					js = Regex.Match(value, @"[0-9]+");
-					int leni;
-					topic.Godziny = js.Success ? (int.TryParse(js.Value, out leni) ? leni : 0) : 0;
+					match = Regex.Match(value, @"[0-9]+");
+					int hours;
+					topic.Godziny = match.Success ? (int.TryParse(match.Value, out hours) ? hours : 0) : 0;
 					break;
 
 				case "Klasa":
-					js = Regex.Match(value, @"[0-9]+");
+					match = Regex.Match(value, @"[0-9]+");
 					int klasa;
-					topic.Klasa = js.Success ? (int.TryParse(js.Value, out klasa) ? klasa : 0) : 0;
+					topic.Klasa = match.Success ? (int.TryParse(match.Value, out klasa) ? klasa : 0) : 0;
 					break;
 
 				case "Semestr":
-					js = Regex.Match(value, @"[0-9]+");
+					match = Regex.Match(value, @"[0-9]+");
 					int sem;
-					topic.Semestr = js.Success ? (int.TryParse(js.Value, out sem) ? sem : 0) : 0;
+					topic.Semestr = match.Success ? (int.TryParse(match.Value, out sem) ? sem : 0) : 0;
 					break;
 
 				// This writes into Semestr too, so the later of "Semestr" and "Okres" wins.
 				case "Okres_klasyfikacyjny":
-					js = Regex.Match(value, @"[0-9]+");
-					int span;
-					topic.Semestr = js.Success ? (int.TryParse(js.Value, out span) ? span : 0) : 0;
+					match = Regex.Match(value, @"[0-9]+");
+					int period;
+					topic.Semestr = match.Success ? (int.TryParse(match.Value, out period) ? period : 0) : 0;
 					break;
 
 				case "Tresc_nauczania":

@@ -18,10 +18,9 @@ namespace ConvertWordToXml
         {
             InitializeComponent();
             FileOpenTextBox.Text = string.Empty;
-            var filename = FileOpenTextBox.Text;
             // Clearing the box may not raise TextChanged, so the button state is set here.
             // File.Exists is false for an empty path.
-            ConvertButton.Enabled = (File.Exists(filename));
+            ConvertButton.Enabled = File.Exists(FileOpenTextBox.Text);
             SaveXmlButton.Enabled = false;
         }
 
@@ -33,8 +32,7 @@ namespace ConvertWordToXml
                                      FilterIndex = 1,
                                      Title = "Wskaż plik do konwersji"
                                  };
-            var result = fileDialog.ShowDialog();
-            if (result == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 // Setting Text raises TextChanged, which re-checks whether Convert can be enabled.
                 FileOpenTextBox.Text = fileDialog.FileName;
@@ -43,8 +41,7 @@ namespace ConvertWordToXml
 
         private void FileOpenTextBox_TextChanged(object sender, EventArgs e)
         {
-            var filename = FileOpenTextBox.Text;
-            ConvertButton.Enabled = (File.Exists(filename));
+            ConvertButton.Enabled = File.Exists(FileOpenTextBox.Text);
         }
 
         private void ConvertButton_Click(object sender, EventArgs e)
@@ -86,7 +83,6 @@ namespace ConvertWordToXml
         private void SaveXmlButton_Click(object sender, EventArgs e)
         {
             var filename = FileOpenTextBox.Text;
-            var initDir = string.Empty;
             // The suggested name comes from the source path, so a blank box shows no dialog.
             if (filename.Trim() != string.Empty)
             {
@@ -96,7 +92,7 @@ namespace ConvertWordToXml
                                               FilterIndex = 1,
                                               Title = "Zapisz plik danych w formacie XML jako"
                                           };
-                initDir = Path.GetDirectoryName(filename);
+                var initDir = Path.GetDirectoryName(filename);
                 // GetDirectoryName returns an empty string for a bare file name.
                 if (initDir.Trim() != "")
                 {
@@ -104,8 +100,7 @@ namespace ConvertWordToXml
                 }
                 // For example, "plan.xlsx" becomes "plan.rozkład".
                 saveFileDialog.FileName = Path.ChangeExtension(filename, "rozkład");
-                var result = saveFileDialog.ShowDialog();
-                if (result == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     // This saves the document from the last conversion, even if the text box has
                     // changed since.

@@ -232,8 +232,7 @@ namespace ExcelConverterRunner
         {
             foreach (ExcelWorksheet worksheet in _xlsWorkbook.Worksheets)
             {
-                var matched = Regex.IsMatch(worksheet.Name, namePatternRegexp);
-                if (matched)
+                if (Regex.IsMatch(worksheet.Name, namePatternRegexp))
                     return worksheet;
             }
             throw new SytarixValidationFailException("Nie znaleziono arkusza!");
@@ -271,7 +270,7 @@ namespace ExcelConverterRunner
                         // Uses only the first character of the address as the column letter, e.g.
                         // "B12" gives "C12". This holds only for single-letter columns, which the
                         // A–F range guarantees.
-                        valueAddress = NextLetter(cell.Address[0].ToString()) + cell.Address.ToString().Substring(1);
+                        valueAddress = NextLetter(cell.Address[0].ToString()) + cell.Address.Substring(1);
                         parsedInfo = info.Cells[valueAddress].Value != null ? info.Cells[valueAddress].Value.ToString() : "";
 
                         AddInfoAttribute(entry.Key, parsedInfo, ref informacje);
@@ -360,19 +359,19 @@ namespace ExcelConverterRunner
                 case "Nazwa_programu_nauczania_opis":
                     // Whichever of the description, title or fixed-address name is seen first
                     // sticks; later non-blank values are ignored.
-                    if((String.IsNullOrEmpty(info.NazwaProgramu) || String.IsNullOrWhiteSpace(info.NazwaProgramu)))
+                    if(String.IsNullOrWhiteSpace(info.NazwaProgramu))
                      {
                          info.NazwaProgramu = value;
                      }
                     break;
                 case "Nazwa_programu_nauczania_tytul":
-                    if((String.IsNullOrEmpty(info.NazwaProgramu) || String.IsNullOrWhiteSpace(info.NazwaProgramu)))
+                    if(String.IsNullOrWhiteSpace(info.NazwaProgramu))
                      {
                          info.NazwaProgramu = value;
                      }
                     break;
                 case "Nazwa_programu_nauczania":
-                    if((String.IsNullOrEmpty(info.NazwaProgramu) || String.IsNullOrWhiteSpace(info.NazwaProgramu)))
+                    if(String.IsNullOrWhiteSpace(info.NazwaProgramu))
                      {
                          info.NazwaProgramu = value;
                      }
